@@ -33,8 +33,12 @@ namespace OnlyDigits
                     else
                     {
                         // Sets Text before SelectionStart, because assigning Text moves the caret.
+                        // Assigning Text also runs this check again, which saves the moved caret,
+                        // so the caret to restore is kept in a local first.
+                        int index = bufferIndex;
                         Text = bufferText;
-                        SelectionStart = bufferIndex;
+                        bufferIndex = index;
+                        SelectionStart = index;
                     }
                 }
                 else
