@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 namespace OnlyDigits
 {
+    // A Control only to reach the protected ReflectMessage.
     internal class EditControl : Control
     {
         private delegate bool CaretPosHandler(out Point point);
