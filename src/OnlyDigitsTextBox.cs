@@ -15,7 +15,7 @@ namespace OnlyDigits
         protected override void WndProc(ref Message m)
         {
             POINT point;
-            // Only this message runs the digit check. All other messages go to the base handler.
+            // Only this message runs the digit check. All messages then go to the base handler.
             if (m.Msg == 0x2111) //WinForms' internal message value. It is not documented anywhere.
             {
                 if (Text.Length > 0)
@@ -23,12 +23,13 @@ namespace OnlyDigits
                     if (Regex.IsMatch(Text, PATTERN))
                     {
                         bufferText = Text;
-                        // Converts the caret's point to a character index so it can be restored
-                        // later.
+                        // Converts the caret's point to a character index, the answer's low word,
+                        // so it can be restored later.
                         User32.GetCaretPos(out point);
                         bufferIndex = (int)User32.SendMessage(Handle, WinUser.EM_CHARFROMPOS,
                                                               System.IntPtr.Zero,
                                                               Common.MakeLParam(point.x, point.y));
+                        bufferIndex &= 0xFFFF;
                     }
                     else
                     {
@@ -49,10 +50,7 @@ namespace OnlyDigits
                     bufferIndex = 0;
                 }
             }
-            else
-            {
-                base.WndProc(ref m);
-            }
+            base.WndProc(ref m);
         }
     }
 }
