@@ -10,7 +10,7 @@ namespace OnlyDigits
         {
             Form form = new Form();
             OnlyDigitsTextBox box = new OnlyDigitsTextBox();
-            // Mono's TextBox sends no 0x2111 and Linux has no User32.dll: the stand-in does.
+            // The stand-in for Windows' edit control (see README.md).
             EditControl.Attach(box);
             form.Controls.Add(box);
             Application.Run(form);

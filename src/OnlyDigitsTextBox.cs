@@ -34,8 +34,7 @@ namespace OnlyDigits
                     else
                     {
                         // Sets Text before SelectionStart, because assigning Text moves the caret.
-                        // Assigning Text also runs this check again, which saves the moved caret,
-                        // so the caret to restore is kept in a local first.
+                        // Assigning Text runs this check again, so the caret to restore is kept.
                         int index = bufferIndex;
                         Text = bufferText;
                         bufferIndex = index;

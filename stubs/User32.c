@@ -1,5 +1,5 @@
-/* Stand-in for Windows' User32.dll: built into libUser32.so, which Mono loads for the DllImports
-   of src/User32.cs. It hands each call on to the handlers that stubs/EditControl.cs sets. */
+/* Stand-in for Windows' User32.dll, built into libUser32.so: it hands each call on to the
+   handlers that stubs/EditControl.cs sets. */
 #include <stdint.h>
 
 static int32_t (*caretPos)(int32_t *point);
